@@ -1,0 +1,8 @@
+namespace CommonUtil
+{
+    public interface IShapeBaseVM
+    {
+        Shape Shape { get; set; }
+        void OnDataLoaded();
+    }
+}

@@ -1,0 +1,7 @@
+namespace CommonUtil
+{
+    public enum ShapeType
+    {
+        ChemistryTable
+    }
+}

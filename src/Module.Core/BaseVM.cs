@@ -1,0 +1,11 @@
+using GalaSoft.MvvmLight;
+
+namespace Module.Core
+{
+    public class BaseVM : ViewModelBase
+    {
+        public virtual void LoadData()
+        {
+        }
+    }
+}
