@@ -123,6 +123,7 @@ namespace DalviTra
                        m.electronic_image_url = image_root_path + m.electronic_image_url;
                        ChemistryElements.Add(m);
                    }
+                   ChemistryTableShapeVM.ChemistryElementModelList = ChemistryElements.ToList();
                    // The loading indicator is hidden only after every element is added.
                    IsShowLodingPic = false;
                    this.RaisePropertyChanged("ChemistryElements");

@@ -7,7 +7,7 @@ namespace DalviTra
 {
     public partial class ChemistryTableShapeVM : ShapeBaseWithCtrlBarVM
     {
-        public static List<ChemistryElementModel> ChemistryElementModelList;
+        public static List<ChemistryElementModel> ChemistryElementModelList = new List<ChemistryElementModel>();
         bool isCheck;
         public bool IsCheck
         {

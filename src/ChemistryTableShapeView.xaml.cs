@@ -41,7 +41,7 @@ namespace DalviTra
                 PointY=point.Y,
                 ActualHeight= MainGrid.ActualHeight,ActualWidth= MainGrid.ActualWidth
             };
-            MessengerHelper.Send(CommonEvents.OnChemicalClick, chemicInfo);
+            MessengerHelper.Send(CommonEvents.ClickInfo, chemicInfo);
         }
     }
 }
