@@ -117,10 +117,9 @@ namespace DalviTra
                        m.HandleCnName(m);
 
                        m.HandleColor(m);
-                       // For example, electronic_number 8 gives "8.png", which the next line
-                       // prefixes with image_root_path to form a pack URI for the resource image.
-                       m.electronic_image_url = m.electronic_number + ".png";
-                       m.electronic_image_url = image_root_path + m.electronic_image_url;
+                       // For example, electronic_number 8 gives image_root_path + "8.png", a pack
+                       // URI for the resource image.
+                       m.electronic_image_url = image_root_path + m.electronic_number + ".png";
                        ChemistryElements.Add(m);
                    }
                    ChemistryTableShapeVM.ChemistryElementModelList = ChemistryElements.ToList();
