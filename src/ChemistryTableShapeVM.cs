@@ -86,10 +86,9 @@ namespace DalviTra
             {
                 var evt = msg.data as ChemicalClickInfoModel;
                 if (evt == null) return;
-                var id = evt.ShapeId;
                 // ClickInfo is registered by every instance, so events for other shapes are
                 // ignored.
-                if (!id.Equals(Shape.id)) return;
+                if (!evt.ShapeId.Equals(Shape.id)) return;
                 // Clicks arrive in rendered pixels. Dividing by the scale maps them back into the
                 // 1294x700 layout space where element positions are stored. For example,
                 // ActualWidth 647 gives scaleWidth 0.5, so a click at x 100 becomes px 200.
