@@ -21,9 +21,7 @@ namespace DalviTra
         /// </summary>
         private void Grid_MouseMove(object sender, MouseEventArgs e)
         {
-            var p = e.GetPosition(sender as IInputElement);
-            point.X = p.X;
-            point.Y = p.Y;
+            point = e.GetPosition(sender as IInputElement);
         }
 
         private void Button_Click(object sender, RoutedEventArgs e)
